@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Runtime.Serialization;
+using System.ServiceModel.Description;
 using System.Xml;
 using Galmeria.Phoenix.Configuration.HipcModel;
 
@@ -41,3 +42,5 @@ catch (SerializationException e)
 {
     Console.WriteLine($"HIID configuration without HiidVersion rejected: {e.Message}");
 }
+
+Console.WriteLine($"IQueryHipcModel operations: {ContractDescription.GetContract(typeof(IQueryHipcModel)).Operations.Count}");

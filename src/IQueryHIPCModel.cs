@@ -6,8 +6,7 @@ namespace Galmeria.Phoenix.Configuration.HipcModel
 {
     /// <summary>
     /// WCF contract for querying models, acoustics, conversions and activation. WCF does not allow
-    /// overloaded operation names unless each gets a distinct Name, so these overloads need one
-    /// when the contract is hosted.
+    /// overloaded operation names, so each later overload gets a distinct Name.
     /// </summary>
     [ServiceContract]
     public interface IQueryHipcModel
@@ -33,7 +32,7 @@ namespace Galmeria.Phoenix.Configuration.HipcModel
         /// <summary>
         /// Gets the most current model version of the instrument that is supported by the same platform version as the input instrument
         /// </summary>
-        [OperationContract]
+        [OperationContract(Name = "GetLatestModelVersionOfInstrument")]
         VersionedModel GetLatestModelVersion(Phoenix.HipcConfiguration instrument);
 
         /// <summary>
@@ -45,7 +44,7 @@ namespace Galmeria.Phoenix.Configuration.HipcModel
         /// <summary>
         /// Gets the most current cofittable model version of the instrument that is supported by the same platform version as the input instrument
         /// </summary>
-        [OperationContract]
+        [OperationContract(Name = "GetLatestCofittableModelVersionOfInstrument")]
         VersionedModel GetLatestCofittableModelVersion(Phoenix.HipcConfiguration instrument);
 
         /// <summary>
@@ -63,7 +62,7 @@ namespace Galmeria.Phoenix.Configuration.HipcModel
         /// <param name="instrument1">The first instrument to test</param>
         /// <param name="instrument2">The second instrument to test</param>
         /// <returns>True if the two instruments are cofittable</returns>
-        [OperationContract]
+        [OperationContract(Name = "AreInstrumentsCofittable")]
         bool AreCofittable(Phoenix.HipcConfiguration instrument1, Phoenix.HipcConfiguration instrument2);
 
         /// <summary>
@@ -72,7 +71,7 @@ namespace Galmeria.Phoenix.Configuration.HipcModel
         /// <param name="instrument">The instrument to test</param>
         /// <param name="model">The model to test</param>
         /// <returns>True if the two instruments are cofittable</returns>
-        [OperationContract]
+        [OperationContract(Name = "AreInstrumentAndModelCofittable")]
         bool AreCofittable(Phoenix.HipcConfiguration instrument, VersionedModel model);
 
         /// <summary>
@@ -88,7 +87,7 @@ namespace Galmeria.Phoenix.Configuration.HipcModel
         /// </summary>
         /// <param name="models">The type of instrument to query</param>
         /// <returns>Possible combinations of the style and adjustment indices that can be used to create an instrument.</returns>
-        [OperationContract]
+        [OperationContract(Name = "GetAvailableInstrumentsOfModels")]
         InstrumentsTree[] GetAvailableInstruments(VersionedModel[] models);
 
         /// <summary>
@@ -105,7 +104,7 @@ namespace Galmeria.Phoenix.Configuration.HipcModel
         /// <param name="instrument">Acoustics are dependent on the style of an instrument, so the target instrument is required</param>
         /// <param name="fittingLevel">The acoustics fitting level with which to describe the instrument</param>
         /// <returns>Possible combinations of the earpiece and attachment method that can be assigned to an instrument.</returns>
-        [OperationContract]
+        [OperationContract(Name = "GetAvailableAcousticsForFittingLevel")]
         AcousticsTree GetAvailableAcoustics(Phoenix.HipcConfiguration instrument, string fittingLevel);
 
         /// <summary>
@@ -128,7 +127,7 @@ namespace Galmeria.Phoenix.Configuration.HipcModel
         /// <param name="instrument">Acoustics are dependent on the style and fitting level of an instrument, so the target instrument is required</param>
         /// <param name="fittingLevel">The acoustics fitting level with which to describe the instrument</param>
         /// <returns>Possible combinations of the earpiece and attachment method that can be assigned to an instrument.</returns>
-        [OperationContract]
+        [OperationContract(Name = "GetAvailableEarpiecesForFittingLevel")]
         string[] GetAvailableEarpieces(Phoenix.HipcConfiguration instrument, string fittingLevel);
 
         /// <summary>
@@ -165,7 +164,7 @@ namespace Galmeria.Phoenix.Configuration.HipcModel
         /// <param name="instrument">Acoustics are dependent on the style of an instrument, so the target instrument is required</param>
         /// <param name="earpiece">The name of the earpiece to customize by</param>
         /// <returns>Possible combinations of the hooks</returns>
-        [OperationContract]
+        [OperationContract(Name = "GetAvailableHooksForEarpiece")]
         string[] GetAvailableHooks(Phoenix.HipcConfiguration instrument, string earpiece);
 
         /// <summary>
@@ -189,7 +188,7 @@ namespace Galmeria.Phoenix.Configuration.HipcModel
         /// <param name="instrument">Acoustics are dependent on the style of an instrument, so the target instrument is required</param>
         /// <param name="earpiece">The name of the earpiece to customize by</param>
         /// <returns>Possible combinations of the vents</returns>
-        [OperationContract]
+        [OperationContract(Name = "GetAvailableVentsForEarpiece")]
         string[] GetAvailableVents(Phoenix.HipcConfiguration instrument, string earpiece);
 
         /// <summary>
@@ -213,7 +212,7 @@ namespace Galmeria.Phoenix.Configuration.HipcModel
         /// <param name="instrument">Acoustics are dependent on the style and fitting level of an instrument, so the target instrument is required</param>
         /// <param name="earpiece">The name of the earpiece to customize by</param>
         /// <returns>Possible combinations of the tubings</returns>
-        [OperationContract]
+        [OperationContract(Name = "GetAvailableTubingsForEarpiece")]
         string[] GetAvailableTubings(Phoenix.HipcConfiguration instrument, string earpiece);
 
         /// <summary>
@@ -265,7 +264,7 @@ namespace Galmeria.Phoenix.Configuration.HipcModel
         /// Missing values will be set with the default ones.
         /// </param>
         /// <returns>The HIPC Configuration</returns>
-        [OperationContract]
+        [OperationContract(Name = "CreateBrandedInstrumentFromInternalInstrumentModel")]
         Phoenix.HipcConfiguration CreateBrandedInstrument(string internalInstrumentModel, Version releasePackageVersion,
             PropertyBase[] properties);
 
@@ -306,7 +305,7 @@ namespace Galmeria.Phoenix.Configuration.HipcModel
         /// <summary>
         /// Get corresponding style category of a style and copy the other attributes of the property
         /// </summary>
-        [OperationContract]
+        [OperationContract(Name = "GetStyleCategoryOfProperty")]
         StringProperty GetStyleCategory(StringProperty style);
         /// <summary>
         /// Gets a property value
@@ -341,7 +340,7 @@ namespace Galmeria.Phoenix.Configuration.HipcModel
         /// <param name="propertyName">Name of the property</param>
         /// <param name="result">Result of the operation. Default value if the operation failed.</param>
         /// <returns>True if the operation succeeded. I.e if the entity and property could be retrieved without exception</returns>
-        [OperationContract]
+        [OperationContract(Name = "TryGetPropertyValueFromEntities")]
         bool TryGetPropertyValue<T>(Phoenix.HipcConfiguration instrument, string[] hipcEntities, string propertyName, out T result);
 
         /// <summary>
@@ -358,7 +357,7 @@ namespace Galmeria.Phoenix.Configuration.HipcModel
         /// <param name="instrument">Current HiPC configuration</param>
         /// <param name="hiidVersion">The HIID version to return in the configuration</param>
         /// <returns>Corresponding HIID configuration</returns>
-        [OperationContract]
+        [OperationContract(Name = "ConvertHipcConfigurationToHiidForVersion")]
         HiidConfiguration ConvertHipcConfigurationToHiid(Phoenix.HipcConfiguration instrument, Version hiidVersion);
 
         /// <summary>
@@ -379,7 +378,7 @@ namespace Galmeria.Phoenix.Configuration.HipcModel
         /// </param>
         /// <returns>Corresponding HIID property</returns>
         /// <exception cref="ArgumentOutOfRangeException">Thrown when the given entity name is invalid or otherwise cannot be converted</exception>
-        [OperationContract]
+        [OperationContract(Name = "ConvertHipcEntityToHiidPropertyPath")]
         PropertyBase ConvertHipcEntityToHiidProperty(string hipcEntity, string targetHiidPropertyPath);
 
         /// <summary>
@@ -389,7 +388,7 @@ namespace Galmeria.Phoenix.Configuration.HipcModel
         /// <param name="hiidVersion">The HIID version to return in the configuration</param>
         /// <returns>Corresponding HIID property</returns>
         /// <exception cref="ArgumentOutOfRangeException">Thrown when the given entity name is invalid or otherwise cannot be converted</exception>
-        [OperationContract]
+        [OperationContract(Name = "ConvertHipcEntityToHiidPropertyForVersion")]
         PropertyBase ConvertHipcEntityToHiidProperty(string hipcEntity, Version hiidVersion);
 
         /// <summary>
@@ -402,7 +401,7 @@ namespace Galmeria.Phoenix.Configuration.HipcModel
         /// <param name="hiidVersion">The HIID version to return in the configuration</param>
         /// <returns>Corresponding HIID property</returns>
         /// <exception cref="ArgumentOutOfRangeException">Thrown when the given entity name is invalid or otherwise cannot be converted</exception>
-        [OperationContract]
+        [OperationContract(Name = "ConvertHipcEntityToHiidPropertyPathForVersion")]
         PropertyBase ConvertHipcEntityToHiidProperty(string hipcEntity, string targetHiidPropertyPath, Version hiidVersion);
 
         /// <summary>
@@ -421,7 +420,7 @@ namespace Galmeria.Phoenix.Configuration.HipcModel
         /// <param name="hiidVersion">The HIID version used for the conversion</param>
         /// <returns>Corresponding HIID property</returns>
         /// <exception cref="ArgumentOutOfRangeException">Thrown when the given property is invalid or otherwise cannot be converted</exception>
-        [OperationContract]
+        [OperationContract(Name = "ConvertHiidPropertyToHipcEntityForVersion")]
         string ConvertHiidPropertyToHipcEntity(PropertyBase hiidProperty, Version hiidVersion);
 
         /// <summary>
