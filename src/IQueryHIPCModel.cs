@@ -6,7 +6,8 @@ namespace Galmeria.Phoenix.Configuration.HipcModel
 {
     /// <summary>
     /// WCF contract for querying models, acoustics, conversions and activation. WCF does not allow
-    /// overloaded operation names, so each later overload gets a distinct Name.
+    /// overloaded operation names, so each later overload gets a distinct Name, nor generic
+    /// operations, so the generic methods are not marked as operations.
     /// </summary>
     [ServiceContract]
     public interface IQueryHipcModel
@@ -316,7 +317,6 @@ namespace Galmeria.Phoenix.Configuration.HipcModel
         /// <param name="propertyName">Name of the property</param>
         /// <returns>Property value</returns>
         /// <exception cref="KeyNotFoundException">Exception thrown when the given entity name cannot be found in the HIPC</exception>            
-        [OperationContract]
         T GetPropertyValue<T>(Phoenix.HipcConfiguration instrument, string hipcEntity, string propertyName);
 
         /// <summary>
@@ -328,7 +328,6 @@ namespace Galmeria.Phoenix.Configuration.HipcModel
         /// <param name="propertyName">Name of the property</param>
         /// <param name="result">Result of the operation. Default value if the operation failed.</param>
         /// <returns>True if the operation succeeded. I.e if the entity and property could be retrieved without exception</returns>
-        [OperationContract]
         bool TryGetPropertyValue<T>(Phoenix.HipcConfiguration instrument, string hipcEntity, string propertyName, out T result);
 
         /// <summary>
@@ -340,7 +339,6 @@ namespace Galmeria.Phoenix.Configuration.HipcModel
         /// <param name="propertyName">Name of the property</param>
         /// <param name="result">Result of the operation. Default value if the operation failed.</param>
         /// <returns>True if the operation succeeded. I.e if the entity and property could be retrieved without exception</returns>
-        [OperationContract(Name = "TryGetPropertyValueFromEntities")]
         bool TryGetPropertyValue<T>(Phoenix.HipcConfiguration instrument, string[] hipcEntities, string propertyName, out T result);
 
         /// <summary>

@@ -10,10 +10,12 @@ namespace HipcModel.Tests
         [Fact]
         public void ContractsDescribeTheirOperationsUnderDistinctNames()
         {
-            var names = ContractDescription.GetContract(typeof(IQueryHipcModel)).Operations.Select(o => o.Name).ToList();
+            var operations = ContractDescription.GetContract(typeof(IQueryHipcModel)).Operations;
+            var names = operations.Select(o => o.Name).ToList();
 
-            Assert.Equal(54, names.Distinct().Count());
-            Assert.Equal(54, names.Count);
+            Assert.Equal(51, names.Distinct().Count());
+            Assert.Equal(51, names.Count);
+            Assert.DoesNotContain(operations, o => o.SyncMethod.IsGenericMethod);
             Assert.DoesNotContain("ApplyFittingLevelToInstrument", names);
             Assert.Equal("HasMaturityToggle", Assert.Single(ContractDescription.GetContract(typeof(IQueryMaturityToggles)).Operations).Name);
         }
