@@ -26,12 +26,12 @@ namespace Galmeria.Phoenix.Configuration.HipcModel
                 return false;
             }
 
-            var i = (AcousticsTree) obj;
+            var other = (AcousticsTree) obj;
 
             // Both arrays are sorted by earpiece name before being compared, so the order the
             // service returns them in does not affect equality. Each pair is then compared with
             // EarpieceRelation.Equals.
-            return Comparers.ArrayEquals(AvailableEarpieces, i.AvailableEarpieces, x => x.Earpiece);
+            return Comparers.ArrayEquals(AvailableEarpieces, other.AvailableEarpieces, x => x.Earpiece);
         }
 
         public override int GetHashCode()

@@ -37,13 +37,13 @@ namespace Galmeria.Phoenix.Configuration.HipcModel
                 return false;
             }
 
-            var i = (EarpieceRelation) obj;
+            var other = (EarpieceRelation) obj;
 
             // A null list equals only another null list; an empty array does not equal null.
-            return string.Equals(Earpiece, i.Earpiece) &&
-                   Comparers.ArrayEquals(AvailableHooks, i.AvailableHooks) &&
-                   Comparers.ArrayEquals(AvailableVents, i.AvailableVents) &&
-                   Comparers.ArrayEquals(AvailableTubings, i.AvailableTubings);
+            return string.Equals(Earpiece, other.Earpiece) &&
+                   Comparers.ArrayEquals(AvailableHooks, other.AvailableHooks) &&
+                   Comparers.ArrayEquals(AvailableVents, other.AvailableVents) &&
+                   Comparers.ArrayEquals(AvailableTubings, other.AvailableTubings);
         }
 
         /// <summary>

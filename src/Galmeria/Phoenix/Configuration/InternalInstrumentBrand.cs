@@ -36,10 +36,10 @@ namespace Galmeria.Phoenix.Configuration
             if (obj.GetType() != GetType())
                 return false;
 
-            var i = (InternalInstrumentBrand)obj;
+            var other = (InternalInstrumentBrand)obj;
 
-            return string.Equals(InternalInstrumentBrandId, i.InternalInstrumentBrandId) &&
-                   Equals(InternalInstrumentBrandUid, i.InternalInstrumentBrandUid)
+            return string.Equals(InternalInstrumentBrandId, other.InternalInstrumentBrandId) &&
+                   Equals(InternalInstrumentBrandUid, other.InternalInstrumentBrandUid)
                 ;
         }
 
